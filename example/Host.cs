@@ -13,7 +13,7 @@ public class Host
     private const BindingFlags Instance = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
     private static readonly string[] panels = { "contentSelectorUI", "quizTypeSelectorUI", "flashcardUI", "inputTextUI" };
 
-    public readonly QuizManager manager;
+    private readonly QuizManager manager;
     public readonly Data data;
     public readonly Dictionary<string, object> scene = new Dictionary<string, object>();
     private readonly Keyboard keyboard = new Keyboard();
