@@ -15,7 +15,7 @@ public class Host
 
     private readonly QuizManager manager;
     public readonly Data data;
-    public readonly Dictionary<string, object> scene = new Dictionary<string, object>();
+    private readonly Dictionary<string, object> scene = new Dictionary<string, object>();
     private readonly Keyboard keyboard = new Keyboard();
 
     public Host()
