@@ -59,9 +59,8 @@ public class QuizManager : MonoBehaviour
     
     private void Update(){
         if (keyboard != null){
-            // Enter is handled even while menus are showing, so it can touch currentQuizText
-            // before content is chosen.
-            if(keyboard.enterKey.wasPressedThisFrame){ //just moving on when pressing enter
+            // Enter is handled only while a quiz shows, as the menus have no card or answer yet.
+            if(keyboard.enterKey.wasPressedThisFrame && (flashcardUI.activeSelf || inputTextUI.activeSelf)){ //just moving on when pressing enter
                 if (type == TypeOfQuiz.inputText){
                     CheckAnswer();
                 }

@@ -15,12 +15,18 @@ public class QuizTests
     }
 
     [Fact]
-    public void StartShowsOnlyTheContentMenuAndEnterThereLeavesIt()
+    public void StartShowsOnlyTheContentMenuAndEnterOnTheMenusDoesNothing()
     {
         var host = new Host();
         Assert.Equal("contentSelectorUI\n", host.Screen());
+        var output = new System.IO.StringWriter();
+        Console.SetOut(output);
         host.HandleLine("");
         Assert.Equal("contentSelectorUI\n", host.Screen());
+        host.HandleLine("SelectContent 0");
+        host.HandleLine("");
+        Assert.Equal("quizTypeSelectorUI\n", host.Screen());
+        Assert.Equal("", output.ToString());
     }
 
     [Fact]
